@@ -9,15 +9,16 @@ public class AndroidManifestUtil
     /// </summary>
     const string FilePath = "/Plugins/Android/AndroidManifest.xml";
     private XmlElement applicationElement;
+    private XmlDocument xmlDoc;
 
     public AndroidManifestUtil()
     {
-
+        Start();
     }
 
     void Start()
     {
-        XmlDocument xmlDoc = new XmlDocument();
+        xmlDoc = new XmlDocument();
         XmlReaderSettings settings = new XmlReaderSettings();
         // Comments must be dropped, because the loop below casts every child node to XmlElement
         // and a comment node would fail that cast.
@@ -37,12 +38,17 @@ public class AndroidManifestUtil
 
     public static void ResetNodeValue(string nodePath, string attribute, string value)
     {
+        AndroidManifestUtil util = new AndroidManifestUtil();
+        ((XmlElement)util.xmlDoc.SelectSingleNode(nodePath)).SetAttribute(attribute, "http://schemas.android.com/apk/res/android", value);
+        util.xmlDoc.Save(Application.dataPath + FilePath);
     }
 
     public static void SetDebug()
     {
+        ResetNodeValue("manifest/application", "debuggable", "true");
     }
     public static void SetRelease()
     {
+        ResetNodeValue("manifest/application", "debuggable", "false");
     }
 }

@@ -31,5 +31,9 @@ public class GameSetting : ScriptableObject
     public static void UpdateSetting()
     {
         UnityEngine.Debug.Log("更新配置");
+        if (Instance.Debug)
+            AndroidManifestUtil.SetDebug();
+        else
+            AndroidManifestUtil.SetRelease();
     }
 }

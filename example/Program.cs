@@ -1,0 +1,2 @@
+// The editor's part: apply the GameSetting asset.
+GameSetting.UpdateSetting();
