@@ -23,7 +23,7 @@ public class AndroidManifestUtil
         // Comments must be dropped, because the loop below casts every child node to XmlElement
         // and a comment node would fail that cast.
         settings.IgnoreComments = true;//屏蔽注释
-        xmlDoc.Load(XmlReader.Create(Application.dataPath + FilePath, settings));
+        using (XmlReader reader = XmlReader.Create(Application.dataPath + FilePath, settings)) xmlDoc.Load(reader);
 
         XmlNodeList nodelist = xmlDoc.SelectSingleNode("manifest").ChildNodes;
         foreach (XmlElement xe in nodelist)        //遍历根节点下所有子节点
