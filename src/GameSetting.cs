@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Xml.Serialization;
 
 [CreateAssetMenu]
 public class GameSetting : ScriptableObject
